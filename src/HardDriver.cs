@@ -1,0 +1,7 @@
+namespace HeadLine3
+{
+    class HardDriver
+    {
+        public string SerialNo { get; set; }
+    }
+}
