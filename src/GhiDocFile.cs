@@ -15,9 +15,9 @@ namespace HeadLine3
                     _file.Write(str);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-                MessageBox.Show("Tiến trình đang chạy", "Cảnh báo");
+                MessageBox.Show(ex.Message, "Cảnh báo");
             }
         }
 
@@ -55,15 +55,17 @@ namespace HeadLine3
         {
             MaHoa ma = new MaHoa();
             string str;
-            System.IO.StreamReader _file = System.IO.File.OpenText(Application.StartupPath + @"\" + file);
-            while ((str = _file.ReadLine()) != null)
+            using (System.IO.StreamReader _file = System.IO.File.OpenText(Application.StartupPath + @"\" + file))
             {
-                // Each line is decrypted in turn, but only the last line's result ends up in the
-                // box.
-                tb.Text = ma.Decrypt( str.ToString(), "KEY_PLACEHOLDER");
+                while ((str = _file.ReadLine()) != null)
+                {
+                    // Each line is decrypted in turn, but only the last line's result ends up in the
+                    // box.
+                    tb.Text = ma.Decrypt( str.ToString(), "KEY_PLACEHOLDER");
 
+                }
+                _file.Close();
             }
-            _file.Close();
 
         }
         public string ReadFile2(string file)
@@ -86,13 +88,15 @@ namespace HeadLine3
             string result = "";
             MaHoa ma = new MaHoa();
             string str;
-            System.IO.StreamReader _file = System.IO.File.OpenText(Application.StartupPath + @"\" + file);
-            while ((str = _file.ReadLine()) != null)
+            using (System.IO.StreamReader _file = System.IO.File.OpenText(Application.StartupPath + @"\" + file))
             {
-                result = ma.Decrypt(str.ToString(), "KEY_PLACEHOLDER");
+                while ((str = _file.ReadLine()) != null)
+                {
+                    result = ma.Decrypt(str.ToString(), "KEY_PLACEHOLDER");
 
+                }
+                _file.Close();
             }
-            _file.Close();
 
             return result;
 

@@ -14,7 +14,7 @@ namespace HeadLine3
             // the value returned is the last drive's serial.
             foreach (ManagementObject share in searcher.Get())
             {
-                hd.SerialNo = share["SerialNumber"].ToString();
+                hd.SerialNo = System.Convert.ToString(share["SerialNumber"]);
                 hardDriveDetails.Add(hd);
 
             }

@@ -95,7 +95,26 @@ namespace HeadLine3
         public void SerialNumberIsTheLastDisks()
         {
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive");
-            Assert.Equal(searcher.Get().Cast<ManagementObject>().Last()["SerialNumber"].ToString(), new TienIch().GetHDDSerialNumber());
+            Assert.Equal(Convert.ToString(searcher.Get().Cast<ManagementObject>().Last()["SerialNumber"]), new TienIch().GetHDDSerialNumber());
+        }
+
+        [Fact]
+        public void DiskWithNoSerialDoesNotStopTheLookup()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(root, "sda", "device"));
+            Directory.CreateDirectory(Path.Combine(root, "sdb", "device"));
+            File.WriteAllText(Path.Combine(root, "sdb", "serial"), "S2");
+            ManagementObjectSearcher.BlockRoot = root;
+            try
+            {
+                Assert.Equal("S2", new TienIch().GetHDDSerialNumber());
+            }
+            finally
+            {
+                ManagementObjectSearcher.BlockRoot = "/sys/block";
+                Directory.Delete(root, true);
+            }
         }
     }
 }
