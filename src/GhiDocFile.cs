@@ -29,7 +29,7 @@ namespace HeadLine3
             // leaves the box as it was.
             while ((str = _file.ReadLine()) != null)
             {
-                tb.Text = str.ToString();
+                tb.Text = str;
 
             }
             _file.Close();
@@ -45,7 +45,7 @@ namespace HeadLine3
                 // Clearing first makes SelectedText replace the whole text rather than insert at
                 // the caret; the last line wins.
                 cb.Text = "";
-                cb.SelectedText = str.ToString();
+                cb.SelectedText = str;
             }
             _file.Close();
 
@@ -61,7 +61,7 @@ namespace HeadLine3
                 {
                     // Each line is decrypted in turn, but only the last line's result ends up in the
                     // box.
-                    tb.Text = ma.Decrypt( str.ToString(), "KEY_PLACEHOLDER");
+                    tb.Text = ma.Decrypt(str, "KEY_PLACEHOLDER");
 
                 }
                 _file.Close();
@@ -77,7 +77,7 @@ namespace HeadLine3
             System.IO.StreamReader _file = System.IO.File.OpenText(Application.StartupPath + @"\" + file);
             while ((str = _file.ReadLine()) != null)
             {
-                result = str.ToString();
+                result = str;
             }
             _file.Close();
           
@@ -92,7 +92,7 @@ namespace HeadLine3
             {
                 while ((str = _file.ReadLine()) != null)
                 {
-                    result = ma.Decrypt(str.ToString(), "KEY_PLACEHOLDER");
+                    result = ma.Decrypt(str, "KEY_PLACEHOLDER");
 
                 }
                 _file.Close();
