@@ -30,7 +30,7 @@ namespace HeadLine3
             string bg = ghi_doc.ReadFile2mh("background");
             string font = ghi_doc.ReadFile2mh("font");
             int height = Int32.Parse(ghi_doc.ReadFile2mh("height"));
-            int widht = Int32.Parse(ghi_doc.ReadFile2mh("width"));
+            int width = Int32.Parse(ghi_doc.ReadFile2mh("width"));
             string color = "white";
             int size = Int32.Parse(ghi_doc.ReadFile2mh("size"));
 
@@ -43,7 +43,7 @@ namespace HeadLine3
                 " font-size: {6};\">{7}</h1></marquee></div>" +
                 "</body></html>", bg, bg, height, speed, color, font, size, data);
             webBrowser1.DocumentText = html_str;
-            this.Width = widht;
+            this.Width = width;
             // Window height equals the div height, so the banner fills the form vertically.
             this.Height = height;
         }
@@ -55,9 +55,9 @@ namespace HeadLine3
             // Load applies the stored size before any Update_Board call, replacing the designer
             // default 1055×118.
             int height = Int32.Parse(ghi_doc.ReadFile2mh("height"));
-            int widht = Int32.Parse(ghi_doc.ReadFile2mh("width"));
+            int width = Int32.Parse(ghi_doc.ReadFile2mh("width"));
 
-            this.Width = widht;
+            this.Width = width;
             this.Height = height;
 
         }
